@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Click_Scene_load : MonoBehaviour 
+{
+	public float levelToLoad;
+
+	public void OnMouseUp()
+	{
+		Application.LoadLevel((int) levelToLoad);
+	}
+}

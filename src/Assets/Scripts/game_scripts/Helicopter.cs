@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class Helicopter : MonoBehaviour 
+{
+	public Transform prefabExplode;
+	public Transform prefabGameOver;
+	public AudioSource die;
+
+	public void OnTriggerEnter (Collider collision) 
+	{
+		if (collision.gameObject.tag == "walls") 	
+		{ 
+			Transform explode = (Transform) Instantiate (prefabExplode, gameObject.transform.position, transform.rotation);
+			Transform gameover = (Transform) Instantiate (prefabGameOver, gameObject.transform.position, transform.rotation);
+			Destroy(gameObject);
+			die.audio.Play();
+			Debug.LogError ("destroy");
+		}
+		if(collision.gameObject.tag=="checkpoint")
+		{
+			CheckPoint.Score++;
+			z_axis_forward.ZAxisSpeed+=0.003f;
+		}
+	}
+}
