@@ -1,4 +1,4 @@
-// Unity's part: levels, frames, what a player sees.
+// Unity's part: levels, frames, the screen.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -53,7 +53,7 @@ public class GameTests
 		Equal(1, Application.loadedLevel);
 	}
 
-	// One run, take-off to game over.
+	// A whole run.
 	[Fact]
 	public void Flight()
 	{
@@ -86,6 +86,7 @@ public class GameTests
 		Equal(5, PlayerPrefs.GetInt("High Score"));
 		Run(400);
 		DoesNotContain(gate, scene);
+		NotNull(Find("walls"));
 		Frame(true, 400, 275);
 		Run(53);
 		CheckPoint.Score = 6;
