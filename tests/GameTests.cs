@@ -38,9 +38,9 @@ public class GameTests
 	public void MenuButtons()
 	{
 		Load(0);
-		Frame(true, 10, 10);
-		Empty(log.ToString());
 		Frame(true, 575, 80);
+		Empty(log.ToString());
+		Frame(false, 575, 80);
 		Frame(true, 730, 230);
 		Frame(false, click: "Play");
 		StartsWith("market:", log.ToString());
@@ -53,7 +53,6 @@ public class GameTests
 		Equal(1, Application.loadedLevel);
 	}
 
-	// A whole run.
 	[Fact]
 	public void Flight()
 	{

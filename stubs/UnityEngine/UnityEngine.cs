@@ -159,7 +159,6 @@ public record struct Quaternion(Vector3 eulerAngles)
 	public static Quaternion Euler(float x, float y, float z) => new(new(x, y, z));
 }
 
-// At 800x480, the menus' size, GUI.matrix is the identity.
 public struct Matrix4x4
 {
 	public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s) => new();
@@ -175,6 +174,7 @@ public static class GUI
 	public static Matrix4x4 matrix;
 
 	public static bool RepeatButton(Rect position, string text, GUIStyle style) => Input.fire && position.Contains(Input.mouse);
+	public static bool Button(Rect position, string text, GUIStyle style) => Input.GetButtonUp("Fire1") && position.Contains(Input.mouse);
 }
 
 public static class Screen

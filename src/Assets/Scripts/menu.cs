@@ -26,7 +26,7 @@ public class menu : MonoBehaviour
 		if (GUI.RepeatButton (new Rect (330, 150, 150, 50), "", play))
 			Application.LoadLevel(1);
 		
-		if (GUI.RepeatButton (new Rect (500, 55, 150, 50), "", more_apps))
+		if (GUI.Button (new Rect (500, 55, 150, 50), "", more_apps))
 		{
 			Application.OpenURL("market://details?id=com.example.sampleapp&hl=en");
 			Application.OpenURL("https://play.google.com/store/apps/developer?id=Example%20Studio&hl=en"); 
