@@ -10,8 +10,8 @@ public class Helicopter : MonoBehaviour
 	{
 		if (collision.gameObject.tag == "walls") 	
 		{ 
-			Transform explode = (Transform) Instantiate (prefabExplode, gameObject.transform.position, transform.rotation);
-			Transform gameover = (Transform) Instantiate (prefabGameOver, gameObject.transform.position, transform.rotation);
+			Instantiate (prefabExplode, transform.position, transform.rotation);
+			Instantiate (prefabGameOver, transform.position, transform.rotation);
 			Destroy(gameObject);
 			die.audio.Play();
 			Debug.LogError ("destroy");
