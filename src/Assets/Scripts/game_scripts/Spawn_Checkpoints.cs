@@ -8,7 +8,7 @@ public class Spawn_Checkpoints : MonoBehaviour
 	
 	public void AddTime() 
 	{
-		Transform checkpoint = (Transform) Instantiate (CheckpointPrefab, transform.position,Quaternion.identity);
+		Instantiate (CheckpointPrefab, transform.position,Quaternion.identity);
 	}
 	
 	public void Main()
