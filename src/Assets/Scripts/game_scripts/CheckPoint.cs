@@ -19,8 +19,7 @@ public class CheckPoint : MonoBehaviour
 	// Update is called once per frame
 	public void Update () 
 	{
-		string sample="";
-		guiText.text = "Score "+sample+ Score;
+		guiText.text = "Score "+ Score;
 		if(Score>highscore)
 		{
 			highscore=Score;
