@@ -13,16 +13,16 @@ public class Movement_UP : MonoBehaviour
 		{
 			if (Time.time > nextFire)
 			{
-				nextFire = Time.time + 0;
+				nextFire = Time.time;
 				transform.Translate(0, YAxisSpeedUp, 0);
-				Helicopter.transform.rotation=Quaternion.Euler(20, 0,0);
+				Helicopter.rotation=Quaternion.Euler(20, 0,0);
 				GetComponent<Movement_Down>().enabled=false;
 			}
 		}
 		if (Input.GetButtonUp("Fire1"))
 		{
 			GetComponent<Movement_Down>().enabled=true;
-			Helicopter.transform.rotation=Quaternion.Euler(0, 0,0);
+			Helicopter.rotation=Quaternion.identity;
 		}
 
 	  
