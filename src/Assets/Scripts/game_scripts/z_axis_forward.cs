@@ -6,11 +6,9 @@ public class z_axis_forward : MonoBehaviour
 	public static float ZAxisSpeed=0.03f;
 	public void Start () 
 	{
-		float randomy = Random.Range(1.5f, -1.5f);
-		
 		Vector3 temp = transform.position;
 		
-		temp.y = randomy;
+		temp.y = Random.Range(1.5f, -1.5f);
 		
 		transform.position = temp;
 	}
