@@ -159,6 +159,7 @@ public record struct Quaternion(Vector3 eulerAngles)
 	public static Quaternion Euler(float x, float y, float z) => new(new(x, y, z));
 }
 
+// At 800x480, the menus' size, GUI.matrix is the identity.
 public struct Matrix4x4
 {
 	public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s) => new();
